@@ -53,10 +53,8 @@ namespace BralaVik
 			{
 				if (saveAspath != null)
 				{
-					// The path goes into the argument string unquoted, so a chosen file path
-					// containing spaces is split into separate arguments by the client.
-					cipcmdSetup = "-aa:" + saveAspath + " -ab:setup";
-					Process.Start("C:/MivoNo/CIPCMD/CIPCMD.exe ", cipcmdSetup);
+					cipcmdSetup = "-aa:\"" + saveAspath + "\" -ab:setup";
+					Process.Start("C:/MivoNo/CIPCMD/CIPCMD.exe", cipcmdSetup);
 				}
 				else
 				{
@@ -76,7 +74,7 @@ namespace BralaVik
 				{
 					// The result file path here must match testFile, because the void step reads
 					// the id back from that file.
-					chargeCredit = "-aa:" + saveAspath + " -ab:creditsale -be:" + testAmount 
+					chargeCredit = "-aa:\"" + saveAspath + "\" -ab:creditsale -be:" + testAmount 
 						+ " -ad:TXT -ac:C:/MivoNo/CIPCMD/testout.txt -br:TEST-VOIDME";
 					Process.Start("C:/MivoNo/CIPCMD/CIPCMD.exe", chargeCredit);
 				}
@@ -96,7 +94,7 @@ namespace BralaVik
 				testAmount = amountbox.Text;
 				if (!string.IsNullOrWhiteSpace(testAmount) && IsValidAmount(testAmount))
 				{
-					chargeDebit = "-aa:" + saveAspath + " -ab:debitsale -be:" + testAmount 
+					chargeDebit = "-aa:\"" + saveAspath + "\" -ab:debitsale -be:" + testAmount 
 						+ " -ad:TXT -ac:C:/MivoNo/CIPCMD/testout.txt -br:TEST-VOIDME";
 					Process.Start("C:/MivoNo/CIPCMD/CIPCMD.exe", chargeDebit);
 				}
@@ -111,8 +109,7 @@ namespace BralaVik
 
 		private void ResultsButton_Click(object sender, EventArgs e)
 		{
-			// Windows paths are case-insensitive, so this names the same file as testFile.
-			string readmeFile = "C:/Mivono/CIPCMD/testout.txt";
+			string readmeFile = "C:/MivoNo/CIPCMD/testout.txt";
 
 			if (File.Exists(readmeFile))
 			{
@@ -148,7 +145,7 @@ namespace BralaVik
                             MessageBox.Show("Voiding UniqueTransID: " + glob[1]);
                             // saveAspath is not checked here; if no setup path was chosen, "-aa:"
                             // is passed with nothing after it.
-                            genericVoid = "-aa:" + saveAspath + " -bs:" + glob[1] 
+                            genericVoid = "-aa:\"" + saveAspath + "\" -bs:" + glob[1] 
 								+ " -ab:genericvoid -ad:TXT -ac:C:/MivoNo/CIPCMD/testout.txt";
                             Process.Start("C:/MivoNo/CIPCMD/CIPCMD.exe", genericVoid);
                         }
