@@ -28,14 +28,14 @@ namespace CIPCMD
 				return;
 			}
 
-			string result;
+			string result = "Command: " + command + "\r\n";
 			if (!File.Exists(setupFile))
-				result = "Command: " + command + "\r\nResult: ERROR\r\nMessage: Setup file not found: " + setupFile + "\r\n";
+				result += "Result: ERROR\r\nMessage: Setup file not found: " + setupFile + "\r\n";
 			else if (command == "creditsale" || command == "debitsale")
-				result = "Command: " + command + "\r\nAmount: " + Get(options, "be") + "\r\nReference: " + Get(options, "br")
+				result += "Amount: " + Get(options, "be") + "\r\nReference: " + Get(options, "br")
 					+ "\r\nResult: APPROVED\r\nUniqueTransID: " + Guid.NewGuid().ToString("N") + "\r\n";
 			else
-				result = "Command: " + command + "\r\nResult: VOIDED\r\nVoidedTransID: " + Get(options, "bs") + "\r\n";
+				result += "Result: VOIDED\r\nVoidedTransID: " + Get(options, "bs") + "\r\n";
 			File.WriteAllText(Get(options, "ac"), result);
 		}
 
