@@ -124,7 +124,9 @@ namespace BralaVik
 
 		private void VoidButton_Click(object sender, EventArgs e)
 		{
-            if (File.Exists(testFile))
+            if (saveAspath == null)
+                MessageBox.Show("Set a save directory and/or define settings first.");
+            else if (File.Exists(testFile))
             {
                 using (StreamReader sr = new StreamReader(testFile))
                 {
@@ -143,8 +145,6 @@ namespace BralaVik
                             if (glob.Length < 2)
                                 continue;
                             MessageBox.Show("Voiding UniqueTransID: " + glob[1]);
-                            // saveAspath is not checked here; if no setup path was chosen, "-aa:"
-                            // is passed with nothing after it.
                             genericVoid = "-aa:\"" + saveAspath + "\" -bs:" + glob[1] 
 								+ " -ab:genericvoid -ad:TXT -ac:C:/MivoNo/CIPCMD/testout.txt";
                             Process.Start("C:/MivoNo/CIPCMD/CIPCMD.exe", genericVoid);

@@ -131,6 +131,8 @@ namespace BralaVik.Tests
 			Assert.Equal("Set a save directory first.", Click("CreateSetup"));
 			Assert.Equal("Set a save directory and/or define settings first.", Click("CreditButton", "12.50"));
 			Assert.Equal("Set a save directory and/or define settings first.", Click("DebitButton", "12.50"));
+			File.WriteAllText(ResultFile, "Result: APPROVED\r\nUniqueTransID: 1\r\n");
+			Assert.Equal("Set a save directory and/or define settings first.", Click("VoidButton"));
 			Click("saveButton");
 			foreach (string amount in new[] { "", "-5" })
 			{
