@@ -109,11 +109,9 @@ namespace BralaVik
 
 		private void ResultsButton_Click(object sender, EventArgs e)
 		{
-			string readmeFile = "C:/MivoNo/CIPCMD/testout.txt";
-
-			if (File.Exists(readmeFile))
+			if (File.Exists(testFile))
 			{
-				using (StreamReader sr = new StreamReader(readmeFile))
+				using (StreamReader sr = new StreamReader(testFile))
 				{
 					MessageBox.Show(sr.ReadToEnd());
 				}
