@@ -72,10 +72,8 @@ namespace BralaVik
 				testAmount = amountbox.Text;
 				if (!string.IsNullOrWhiteSpace(testAmount) && IsValidAmount(testAmount))
 				{
-					// The result file path here must match testFile, because the void step reads
-					// the id back from that file.
 					chargeCredit = "-aa:\"" + saveAspath + "\" -ab:creditsale -be:" + testAmount 
-						+ " -ad:TXT -ac:C:/MivoNo/CIPCMD/testout.txt -br:TEST-VOIDME";
+						+ " -ad:TXT -ac:" + testFile + " -br:TEST-VOIDME";
 					Process.Start("C:/MivoNo/CIPCMD/CIPCMD.exe", chargeCredit);
 				}
 				else
@@ -95,7 +93,7 @@ namespace BralaVik
 				if (!string.IsNullOrWhiteSpace(testAmount) && IsValidAmount(testAmount))
 				{
 					chargeDebit = "-aa:\"" + saveAspath + "\" -ab:debitsale -be:" + testAmount 
-						+ " -ad:TXT -ac:C:/MivoNo/CIPCMD/testout.txt -br:TEST-VOIDME";
+						+ " -ad:TXT -ac:" + testFile + " -br:TEST-VOIDME";
 					Process.Start("C:/MivoNo/CIPCMD/CIPCMD.exe", chargeDebit);
 				}
 				else
@@ -144,7 +142,7 @@ namespace BralaVik
                                 continue;
                             MessageBox.Show("Voiding UniqueTransID: " + glob[1]);
                             genericVoid = "-aa:\"" + saveAspath + "\" -bs:" + glob[1] 
-								+ " -ab:genericvoid -ad:TXT -ac:C:/MivoNo/CIPCMD/testout.txt";
+								+ " -ab:genericvoid -ad:TXT -ac:" + testFile;
                             Process.Start("C:/MivoNo/CIPCMD/CIPCMD.exe", genericVoid);
                         }
                     }
