@@ -133,11 +133,10 @@ namespace BralaVik
                         string readline = sr.ReadLine();
                         if (readline != null && readline.Contains("UniqueTransID:"))
                         {
-                            string[] glob = new string[2];
                             // Splits on single spaces, so glob[1] is the token right after the
                             // first space; a line like "UniqueTransID: 12345" gives "12345", but
                             // two spaces after the colon would give an empty id.
-                            glob = readline.Split(Convert.ToChar(" "));
+                            string[] glob = readline.Split(' ');
                             if (glob.Length < 2)
                                 continue;
                             MessageBox.Show("Voiding UniqueTransID: " + glob[1]);
